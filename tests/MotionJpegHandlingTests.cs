@@ -75,6 +75,10 @@ public class MotionJpegHandlingTests : IDisposable
         int index = file.Length - 3 * 16 - 8;
         Assert.Equal("idx1", Encoding.ASCII.GetString(file, index, 4));
         Assert.Equal(3 * 16, BitConverter.ToInt32(file, index + 4));
+        // The movi LIST ends where idx1 starts, and each chunk starts on an even offset.
+        Assert.Equal(index - 2556, BitConverter.ToInt32(file, 2552));
+        for (int frame = 0; frame < 3; frame++)
+            Assert.Equal(0, BitConverter.ToInt32(file, index + 8 + frame * 16 + 8) % 2);
     }
 
     [Fact]

@@ -52,6 +52,7 @@ namespace Motion_Jpeg_Handling_01
             SourceJpegImage = System.Drawing.Image.FromFile(JpegName);
             SourceWidth = Convert.ToUInt32(SourceJpegImage.PhysicalDimension.Width);
             SourceHeight = Convert.ToUInt32(SourceJpegImage.PhysicalDimension.Height);
+            SourceJpegImage.Dispose();
 
             // if output file does not exist create it
 
@@ -166,7 +167,7 @@ namespace Motion_Jpeg_Handling_01
                 // Scan backwards from the end for the bytes FF D9, the JPEG end marker. With the
                 // index already removed, the last frame's data, plus at most one pad byte, ends
                 // the file. The match lands on the D9 byte, so adding 1 gives the first byte after
-                // the previous frame.
+                // the previous frame, and rounding that up to even steps over its pad byte.
                 for (MoviFrame = LenThisFile; MoviFrame > 1; MoviFrame += -1)
                 {
                     SourceFile.Seek(MoviFrame, SeekOrigin.Begin);
@@ -179,6 +180,7 @@ namespace Motion_Jpeg_Handling_01
                         // found FFD9 at end
                         JPEGDataFound = true;
                         MoviFrame += +1;
+                        MoviFrame += MoviFrame % 2;
                         break;
 
                     }
@@ -236,6 +238,7 @@ namespace Motion_Jpeg_Handling_01
 
             // write and align index
 
+            SourceFile.Flush();
             FileAttributes = new FileInfo(SaveFileName);
             // Pad an odd length to even. The movi LIST size at 2552 is the file length minus 2556.
             // After padding, a 10001-byte file is 10002 bytes, and 10001 - 2555 = 7446 = 10002 -
