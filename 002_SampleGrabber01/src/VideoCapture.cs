@@ -225,10 +225,17 @@ namespace SampleGrabber01
 
             Bitmap bitmap1 = new Bitmap(videoInfoHeader.BmiHeader.Width, videoInfoHeader.BmiHeader.Height, -CopyPitch1, System.Drawing.Imaging.PixelFormat.Format24bppRgb, (IntPtr)BitmapPointer1);
 
-            //  Save the frame
-            bitmap1.Save(OutputFileName);
-            // Unpinned only after Save, since the Bitmap reads the array directly.
-            pinnedArray1.Free();
+            try
+            {
+                //  Save the frame
+                bitmap1.Save(OutputFileName);
+            }
+            finally
+            {
+                bitmap1.Dispose();
+                // Unpinned only after Save, since the Bitmap reads the array directly.
+                pinnedArray1.Free();
+            }
             frame1 = null;
         }
 
