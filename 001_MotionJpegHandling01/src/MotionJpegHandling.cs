@@ -218,7 +218,7 @@ namespace Motion_Jpeg_Handling_01
             // The new entry follows the 8-byte index header and the N existing 16-byte entries.
             IndexPosition = NumberFrames * 16 + 8;
 
-            WriteInteger(IndexStore, 1650733104, IndexPosition);                // 00db
+            WriteInteger(IndexStore, FrameMarker, IndexPosition);               // 00db
             WriteInteger(IndexStore, 16, IndexPosition + 4);                    // length of frame and frame header
             // This stores the absolute file position of the 00db chunk header, not a position
             // relative to movi. GetMJpegFrame reads it back as absolute, checks for "00db" there,
