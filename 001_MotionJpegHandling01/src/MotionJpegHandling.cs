@@ -168,7 +168,7 @@ namespace Motion_Jpeg_Handling_01
                 // index already removed, the last frame's data, plus at most one pad byte, ends
                 // the file. The match lands on the D9 byte, so adding 1 gives the first byte after
                 // the previous frame, and rounding that up to even steps over its pad byte.
-                for (MoviFrame = LenThisFile; MoviFrame > 1; MoviFrame += -1)
+                for (MoviFrame = LenThisFile; MoviFrame > 1; MoviFrame--)
                 {
                     SourceFile.Seek(MoviFrame, SeekOrigin.Begin);
                     int EndOfJpegFlagLast = SourceFile.ReadByte();
@@ -179,7 +179,7 @@ namespace Motion_Jpeg_Handling_01
                     {
                         // found FFD9 at end
                         JPEGDataFound = true;
-                        MoviFrame += +1;
+                        MoviFrame++;
                         MoviFrame += MoviFrame % 2;
                         break;
 
@@ -384,7 +384,7 @@ namespace Motion_Jpeg_Handling_01
             {
                 GetBytes(BaseFileStream, SlotCounter, ref BuffImage, 1);
                 PutBytes(OutFileStream, -99999, ref BuffImage, 1);
-                SlotCounter += +1;
+                SlotCounter++;
             }
 
             OutFileStream.Close();
