@@ -285,7 +285,7 @@ namespace Motion_Jpeg_Handling_01
             // The frame count is kept at both 48 and 140. This method reads 140, and GetMJpegFrame
             // reads 48, so both must be updated together.
             WriteInteger(SourceFile, NumberFrames + 1, 48);                    // total number of frames
-            WriteInteger(SourceFile, (1000000) / FramesPerSecond, 128);        // time in us between frames
+            WriteInteger(SourceFile, 1000000 / FramesPerSecond, 128);          // time in us between frames
             WriteInteger(SourceFile, NumberFrames + 1, 140);                   // number of frames in avi file
 
             SourceFile.Close();
@@ -428,7 +428,7 @@ namespace Motion_Jpeg_Handling_01
             PutData(NewFile, Dummy, 24);
             // avih size: data starts at 32, and 32 + 56 = 88, where the strl LIST begins.
             WriteInteger(NewFile, 56, 28);     // 029-032    56
-            WriteInteger(NewFile, (1000000) / FramesPerSecond, 32);     // 033-036    16700
+            WriteInteger(NewFile, 1000000 / FramesPerSecond, 32);     // 033-036    16700
             WriteInteger(NewFile, 10000000, 36);   // 037-040    160000 
             WriteInteger(NewFile, 0, 40);    // 041-044    0
             WriteInteger(NewFile, 65552, 44);    // 045-048    65,552   Capabilities, must have dwFlags = AVIF_HASINDEX (0x00000010)
@@ -463,7 +463,7 @@ namespace Motion_Jpeg_Handling_01
             //                                                               changes. This flag warns the playback software that it will need to animate the palette. 
             WriteInteger(NewFile, 0, 120);      //117-120        00000000 Priority
             WriteInteger(NewFile, 0, 124);      //121-124        00000000 Initial Frames
-            WriteInteger(NewFile, (1000000) / FramesPerSecond, 128); //125-128   16700 0.0000167 Microseconds per frame sizeof the samples in milliseconds
+            WriteInteger(NewFile, 1000000 / FramesPerSecond, 128); //125-128   16700 0.0000167 Microseconds per frame sizeof the samples in milliseconds
             WriteInteger(NewFile, 1000000, 132);    //129-132        010000 Time Scale 0.000001 - microsends per unit time
             WriteInteger(NewFile, 0, 136);      //133-136        00000000 Start
             WriteInteger(NewFile, 0, 140);      //137-140        00000000 Length     Note: no data, so Frame List Length = 0
