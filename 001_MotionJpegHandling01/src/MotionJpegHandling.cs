@@ -274,8 +274,8 @@ namespace Motion_Jpeg_Handling_01
 
             // increment header counters for frames
 
-            FileInfo FileAttributesC = new FileInfo(SaveFileName);
-            FileSizeThis = FileAttributesC.Length;
+            FileAttributes = new FileInfo(SaveFileName);
+            FileSizeThis = FileAttributes.Length;
             // The size is written only after the index is appended, so that it counts the whole
             // file.
             WriteInteger(SourceFile, FileSizeThis - 7, 4);                     // 0674HDRL
