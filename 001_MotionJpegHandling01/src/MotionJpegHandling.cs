@@ -210,7 +210,7 @@ namespace Motion_Jpeg_Handling_01
 
             FrameMarker = 1650733104;
             GetJpgFrame(JpegName, out LenDataThisFrame, ref RawJpgData);
-            // This value and the one at line 263 cancel out. For example, MoviFrame 5000 and
+            // This value and the one further down cancel out. For example, MoviFrame 5000 and
             // length 3000 give 5000 + 3000 + 8 - 2556 + 2 = 5454, and 2556 + 5454 - 3000 - 8 - 2 =
             // 5000 again. The chunk is therefore written at the same position that the index entry
             // records.
