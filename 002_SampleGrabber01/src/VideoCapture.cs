@@ -65,10 +65,10 @@ namespace SampleGrabber01
             CaptureDevice2 = lv2.Tag as DsDevice;
 
             // Binding the device moniker to IBaseFilter yields the capture source filter.
-            UCOMIMoniker Monkier1 = CaptureDevice2.Mon;
+            UCOMIMoniker Moniker1 = CaptureDevice2.Mon;
             Guid tempCaptureObj_guid = typeof(IBaseFilter).GUID;
             object tempCaptureObj2 = null;
-            Monkier1.BindToObject(null, null, ref tempCaptureObj_guid, out tempCaptureObj2);
+            Moniker1.BindToObject(null, null, ref tempCaptureObj_guid, out tempCaptureObj2);
             capFilter = (IBaseFilter)tempCaptureObj2;
             tempCaptureObj2 = null;
 
